@@ -1,3 +1,4 @@
+using System.Buffers.Binary;
 using System.Collections.Generic;
 using System.IO;
 
@@ -9,7 +10,8 @@ public class OWriteData
     //写入4B小端整型，pos为-1时追加到末尾，否则覆盖从pos开始的字节
     public static void writeInt(List<byte> data, int value, int pos)
     {
-        byte[] bytes = { (byte)value, (byte)(value >> 8), (byte)(value >> 16), (byte)(value >> 24) };
+        byte[] bytes = new byte[4];
+        BinaryPrimitives.WriteInt32LittleEndian(bytes, value);
         if (pos == -1)
         {
             data.AddRange(bytes);

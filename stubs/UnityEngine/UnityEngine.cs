@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine, which is not rebuilt here: only what src/ uses.
 // Textures keep their size and nothing else; no pixels are decoded, nothing is drawn.
 using System;
+using System.Buffers.Binary;
 
 namespace UnityEngine
 {
@@ -45,14 +46,9 @@ namespace UnityEngine
             {
                 if (data[i] != PngSignature[i]) return false;
             }
-            this.width = ReadBigEndian(data, 16);
-            this.height = ReadBigEndian(data, 20);
+            this.width = BinaryPrimitives.ReadInt32BigEndian(data.AsSpan(16));
+            this.height = BinaryPrimitives.ReadInt32BigEndian(data.AsSpan(20));
             return true;
-        }
-
-        private static int ReadBigEndian(byte[] data, int pos)
-        {
-            return (data[pos] << 24) | (data[pos + 1] << 16) | (data[pos + 2] << 8) | data[pos + 3];
         }
     }
 
