@@ -149,7 +149,7 @@ public class EncryptFile
         des.Mode = System.Security.Cryptography.CipherMode.ECB;
         des.Padding = System.Security.Cryptography.PaddingMode.PKCS7;
         ICryptoTransform DESEncrypt = des.CreateEncryptor();
-        byte[] Buffer = System.Text.Encoding.ASCII.GetBytes(s_Str);
+        byte[] Buffer = System.Text.Encoding.UTF8.GetBytes(s_Str);
         return Convert.ToBase64String(DESEncrypt.TransformFinalBlock(Buffer, 0, Buffer.Length));
     }
     /// <summary>
@@ -169,7 +169,7 @@ public class EncryptFile
         try
         {
             byte[] Buffer = Convert.FromBase64String(s_Str);
-            Result = System.Text.Encoding.ASCII.GetString(DESDecrypt.TransformFinalBlock(Buffer, 0, Buffer.Length));
+            Result = System.Text.Encoding.UTF8.GetString(DESDecrypt.TransformFinalBlock(Buffer, 0, Buffer.Length));
         }
         catch
         { }
