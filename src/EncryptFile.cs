@@ -85,9 +85,9 @@ public class EncryptFile
     /// </summary>
     /// <param name="s_Str">待加密字符串</param>
     /// <returns>加密后的字符串</returns>
-    public static string MDFiveEncryptNormal(string s_Str)
+    public static string MD5EncryptNormal(string s_Str)
     {
-        return MDFiveEncryptNormal(s_Str, new System.Text.ASCIIEncoding());
+        return MD5EncryptNormal(s_Str, new System.Text.ASCIIEncoding());
     }
     /// <summary>
     /// MD5字符串加密
@@ -95,7 +95,7 @@ public class EncryptFile
     /// <param name="input">待加密字符串</param>
     /// <param name="encode">字符编码集</param>
     /// <returns>加密后的字符串</returns>
-    public static string MDFiveEncryptNormal(string input, Encoding encode)
+    public static string MD5EncryptNormal(string input, Encoding encode)
     {
         MD5 _md5 = new MD5CryptoServiceProvider();
         byte[] _dataMd5 = _md5.ComputeHash(encode.GetBytes(input));
@@ -111,7 +111,7 @@ public class EncryptFile
     /// </summary>
     /// <param name="stream">待加密数据流，如文件流</param>
     /// <returns>加密后的字符串</returns>
-    public static string MDFiveEncryptStream(Stream stream)
+    public static string MD5EncryptStream(Stream stream)
     {
         MD5 md5 = MD5.Create();
         byte[] hash = md5.ComputeHash(stream);
@@ -130,7 +130,7 @@ public class EncryptFile
     /// <param name="s_Str"></param>
     /// <param name="encode"></param>
     /// <returns></returns>
-    public static string MDFiveEncryptBackSixTeen(string s_Str,System.Text.Encoding encode)
+    public static string MD5EncryptBack16(string s_Str,System.Text.Encoding encode)
     {
         MD5 md5 = new MD5CryptoServiceProvider();
         string t2 = BitConverter.ToString(md5.ComputeHash(encode.GetBytes(s_Str)), 4, 8);
@@ -142,7 +142,7 @@ public class EncryptFile
     /// </summary>
     /// <param name="s_Str">待加密字符串</param>
     /// <returns>加密后的字符串</returns>
-    public static string MDFiveEncryptFileForKey(string s_Str, string EncryptKeys)
+    public static string MD5EncryptFileForKey(string s_Str, string EncryptKeys)
     {
         TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider();
         des.Key = System.Text.Encoding.ASCII.GetBytes(EncryptKeys);
@@ -158,7 +158,7 @@ public class EncryptFile
     /// <param name="s_Str">加密后的字符串</param>
     /// <param name="EncryptKeys">密钥</param>
     /// <returns>解密后的字符串</returns>
-    public static string MDFiveDeEncryptFileForKey(string s_Str, string EncryptKeys)
+    public static string MD5DeEncryptFileForKey(string s_Str, string EncryptKeys)
     {
         TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider();
         des.Key = System.Text.Encoding.ASCII.GetBytes(EncryptKeys);

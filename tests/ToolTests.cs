@@ -40,14 +40,14 @@ public class ToolTests
         Assert.Equal("secret text", EncryptFile.DESDecryptForKey(des, "12345678", "87654321"));
         Assert.Null(EncryptFile.DESDecryptForKey("not base64!", "12345678", "87654321"));
 
-        Assert.Equal("900150983cd24fb0d6963f7d28e17f72", EncryptFile.MDFiveEncryptNormal("abc"));
-        Assert.Equal("900150983cd24fb0d6963f7d28e17f72", EncryptFile.MDFiveEncryptStream(new MemoryStream(Encoding.ASCII.GetBytes("abc"))));
-        Assert.Equal("3CD24FB0D6963F7D", EncryptFile.MDFiveEncryptBackSixTeen("abc", Encoding.ASCII));
+        Assert.Equal("900150983cd24fb0d6963f7d28e17f72", EncryptFile.MD5EncryptNormal("abc"));
+        Assert.Equal("900150983cd24fb0d6963f7d28e17f72", EncryptFile.MD5EncryptStream(new MemoryStream(Encoding.ASCII.GetBytes("abc"))));
+        Assert.Equal("3CD24FB0D6963F7D", EncryptFile.MD5EncryptBack16("abc", Encoding.ASCII));
 
         string key = "123456789012345678901234";
-        string triple = EncryptFile.MDFiveEncryptFileForKey("secret text", key);
-        Assert.Equal("secret text", EncryptFile.MDFiveDeEncryptFileForKey(triple, key));
-        Assert.Equal("", EncryptFile.MDFiveDeEncryptFileForKey("not base64!", key));
+        string triple = EncryptFile.MD5EncryptFileForKey("secret text", key);
+        Assert.Equal("secret text", EncryptFile.MD5DeEncryptFileForKey(triple, key));
+        Assert.Equal("", EncryptFile.MD5DeEncryptFileForKey("not base64!", key));
     }
 
     [Fact]
