@@ -159,7 +159,7 @@ public class FunctionTools
     }
 	
 	///获取无解析utf8编码的中文字符串
-    public static string get_uft8( string unicodeString ) 
+    public static string get_utf8( string unicodeString ) 
     { 
 		UTF8Encoding utf8 = new UTF8Encoding(); 
 		Byte[] encodedBytes = utf8.GetBytes(unicodeString); 
