@@ -31,8 +31,7 @@ public class DButton
 
     public UnityEngine.Texture2D[] LoadAllImage()
     {
-		UnityEngine.Texture2D[] arTexture_2d = new UnityEngine.Texture2D[]{LoadButtonImage (DButtonType.Normal), LoadButtonImage (DButtonType.Hover)};
-        return arTexture_2d;
+		return new UnityEngine.Texture2D[]{LoadButtonImage (DButtonType.Normal), LoadButtonImage (DButtonType.Hover)};
     }
     
     //加载并返回button hover或normal图片

@@ -133,9 +133,7 @@ public class EncryptFile
     public static string MD5EncryptBack16(string s_Str,System.Text.Encoding encode)
     {
         MD5 md5 = new MD5CryptoServiceProvider();
-        string t2 = BitConverter.ToString(md5.ComputeHash(encode.GetBytes(s_Str)), 4, 8);
-        t2 = t2.Replace("-", "");
-        return t2;
+        return BitConverter.ToString(md5.ComputeHash(encode.GetBytes(s_Str)), 4, 8).Replace("-", "");
     }
     /// <summary>
     /// 3DES加密

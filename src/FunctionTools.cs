@@ -13,7 +13,7 @@ public class FunctionTools
 
 	public static long DateTimeToUnixTimeTen( DateTime dateTime )
 	{
-		DateTime startTime = new DateTime( 1970, 1, 1, 8, 0, 0, dateTime.Kind );;
+		DateTime startTime = new DateTime( 1970, 1, 1, 8, 0, 0, dateTime.Kind );
 		return Convert.ToInt64(( dateTime - startTime ).TotalSeconds);
 	}
 	public static DateTime UnixTimeToDateTime(string dateTime)
